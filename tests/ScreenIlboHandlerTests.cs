@@ -6,7 +6,6 @@ using System.Web.SessionState;
 using System.Xml;
 using Plf.Ramco.WebCallout.Interface;
 using Ramco.VW.RT.Web.Core;
-using ScreenHandlers;
 using Xunit;
 
 namespace ScreenHandlers.Tests
@@ -22,11 +21,15 @@ namespace ScreenHandlers.Tests
             HttpContext.Current = null;
         }
 
+        private static HttpContext UseContext()
+        {
+            return HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
+        }
+
         private static HttpSessionState UseContextWithSession()
         {
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
             var session = new HttpSessionStateContainer("test", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
-            SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, session);
+            SessionStateUtility.AddHttpSessionStateToContext(UseContext(), session);
             return HttpContext.Current.Session;
         }
 
@@ -168,7 +171,7 @@ namespace ScreenHandlers.Tests
             HttpContext.Current = null;
             handler.FillMessageObject("method", "ILBO0001", "no context");
 
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
+            UseContext();
             handler.FillMessageObject("method", "ILBO0001", "no session");
 
             var session = UseContextWithSession();
