@@ -19,7 +19,7 @@ namespace ScreenHandlers
         #region PRE-DEFINED METHODS OF IILBO ---------------------------------------------------
 		
 		#region PRE-DEFINED METHODS OF IILBO WITHOUT TRY/CATCH ---------------------------------------------------		
-         public Ramco.VW.RT.Web.Controls.IControl GetControl(string sControlID)
+         public IControl GetControl(string sControlID)
         {
 			try{
 			return null;
@@ -76,7 +76,7 @@ namespace ScreenHandlers
             }
 			
         }
-        public Ramco.VW.RT.Web.Controls.IGlobalVariable GetVariable(string sVariable)
+        public IGlobalVariable GetVariable(string sVariable)
         {
 			try{
 				return null;
@@ -433,7 +433,7 @@ namespace ScreenHandlers
                 throw new Exception(generalException.Message, generalException);
             }
         }
-        public Ramco.VW.RT.Web.Controls.IControl GetControl_End(ref Hashtable htContextItems, ref string sControlID)
+        public IControl GetControl_End(ref Hashtable htContextItems, ref string sControlID)
         {
 		 try
             {
@@ -446,7 +446,7 @@ namespace ScreenHandlers
                 throw new Exception(generalException.Message, generalException);
             }
         }
-        public Ramco.VW.RT.Web.Controls.IControl GetControl_ErrHdlr(ref Hashtable htContextItems, ref string sControlID, ref Exception exx)
+        public IControl GetControl_ErrHdlr(ref Hashtable htContextItems, ref string sControlID, ref Exception exx)
         {
 		 try
             {
@@ -1185,7 +1185,7 @@ namespace ScreenHandlers
                 // user in the same form.
                 IMessage.AddMessage(sErrNumber, sErrMessage, sMethod,string.Empty , "5");  //Append the error message in message Object
             }
-            catch (System.Exception) {
+            catch (Exception) {
             }
 
         }
