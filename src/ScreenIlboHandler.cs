@@ -1179,11 +1179,10 @@ namespace ScreenHandlers
                 // The cast assumes the session entry is an ISessionManager. A different type would
                 // throw here and the empty catch below would swallow it.
                 ISessionManager ISManager = (ISessionManager)HttpContext.Current.Session["SessionManager"];
-                IMessage IMessage = ISManager.GetMessageObject();
                 // Arguments are passed in the order number, text, method context, an empty field
                 // and "5". Every handler in this class uses this one path, so all errors reach the
                 // user in the same form.
-                IMessage.AddMessage(sErrNumber, sErrMessage, sMethod,string.Empty , "5");  //Append the error message in message Object
+                ISManager.GetMessageObject().AddMessage(sErrNumber, sErrMessage, sMethod,string.Empty , "5");  //Append the error message in message Object
             }
             catch (Exception) {
             }
