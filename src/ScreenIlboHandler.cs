@@ -12,7 +12,8 @@ namespace ScreenHandlers
     /// Default handler for one screen. Each IILBO member and each callout hook here has no
     /// behaviour of its own and returns a neutral value: null, an empty string, true or 1. Every
     /// member that records errors follows one pattern: on failure it adds a message with the method
-    /// name, its arguments and an ILBO error number, then rethrows.
+    /// name, its arguments and an ILBO error number, then rethrows; the PerformTask hooks return
+    /// false instead.
     /// </summary>
     public class ScreenIlboHandler: IILBO, IContext, IIlboCallOut
     {
